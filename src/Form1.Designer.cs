@@ -274,7 +274,6 @@ namespace JAW
             // 
             this.serialPort1.BaudRate = 14400;
             this.serialPort1.ReadTimeout = 1000;
-            this.serialPort1.ReceivedBytesThreshold = 2048;
             this.serialPort1.WriteTimeout = 250;
             // 
             // ComPort_combobox

@@ -84,7 +84,7 @@ namespace JAW
 
            
             Header_dataGridView.Rows[0].Height = 14;
-            Header_dataGridView.Font = new Font("system", 7f);
+            Header_dataGridView.DefaultCellStyle.Font = new Font("system", 5.5f);
         }
 
         //this function sets up the Vout table as a data grid view this lets us modify the table in real time like a noraml excel sheet.
@@ -131,7 +131,7 @@ namespace JAW
             {
                 Vout_dataGridView.Rows[i].Height = 14;
             }
-            Vout_dataGridView.Font = new Font("system", 7f);
+            Vout_dataGridView.DefaultCellStyle.Font = new Font("system", 5.5f);
             Vout_dataGridView.Columns[0].ReadOnly = true;//Don't allow the AFR's to be modifyed
             Vout_dataGridView.Columns[1].ReadOnly = true;//Don't allow the Lambda's to be modifyed
         }

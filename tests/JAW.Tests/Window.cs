@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace JAW.Tests
+{
+    // The real Form1, shown as the program shows it, driven through its designer's controls.
+    public sealed class Window : IDisposable
+    {
+        public readonly Form1 Form = new Form1();
+
+        public Window()
+        {
+            Form.Show();
+        }
+
+        public T Get<T>(string name)
+        {
+            return (T)typeof(Form1).GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+        }
+
+        public string Text(string name)
+        {
+            return Get<Control>(name).Text;
+        }
+
+        public void Type(string name, string text)
+        {
+            Get<Control>(name).Text = text;
+        }
+
+        public double Cell(int row, int column)
+        {
+            return (double)Get<DataGridView>("Vout_dataGridView").Rows[row].Cells[column].Value;
+        }
+
+        // Runs a user's action: each message box or file dialog that it opens is closed,
+        // and the message boxes' texts are returned.
+        public List<string> Answering(Action action)
+        {
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    var text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (text != null)
+                        texts.Add((string)text.GetValue(dialog));
+                    dialog.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return texts;
+        }
+
+        public List<string> Click(string button)
+        {
+            return Answering(() => Get<Button>(button).PerformClick());
+        }
+
+        public List<string> Menu(string item, string fileDialog, string fileName)
+        {
+            Get<FileDialog>(fileDialog).FileName = fileName;
+            return Answering(() => Get<ToolStripMenuItem>(item).PerformClick());
+        }
+
+        public void Dispose()
+        {
+            Form.Dispose();
+        }
+    }
+}
