@@ -779,6 +779,7 @@ namespace JAW
                 {
                     serialPort1.Close();
                 }
+                serialPort1.PortName = ComPort_combobox.Text;
                 serialPort1.Open ();
 
                 tmp[0] = 0x04;
