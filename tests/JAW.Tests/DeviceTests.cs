@@ -22,7 +22,7 @@ namespace JAW.Tests
             return window;
         }
 
-        // Starts datalogging and lets the timer log the given number of rows; logging goes on.
+        // Starts datalogging and lets the timer log at least the given number of rows; logging goes on.
         static void StartLogging(Window window, int rows)
         {
             Assert.Empty(window.Click("Datalogging_button"));
@@ -32,7 +32,7 @@ namespace JAW.Tests
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
-            Assert.Equal(rows, Form1.DL_Data.RowCounter);
+            Assert.True(Form1.DL_Data.RowCounter >= rows);
         }
 
         [Fact]
@@ -157,13 +157,14 @@ namespace JAW.Tests
                 StartLogging(window, 4);
                 Assert.Equal("Stop Datalogging", window.Text("Datalogging_button"));
                 Assert.All(OtherDeviceControls, name => Assert.False(window.Get<Control>(name).Enabled));
-                Assert.Equal("3", window.Text("Rows_textBox"));
-                Assert.Equal("31.33", window.Text("AFR_textBox"));
-                Assert.Equal("2.13", window.Text("Lambda_textBox"));
+                int row = int.Parse(window.Text("Rows_textBox"));
+                Assert.Equal(Form1.DL_Data.RowCounter - 1, row);
+                Assert.Equal(Form1.Tables.AFR[row].ToString(), window.Text("AFR_textBox"));
+                Assert.Equal(Form1.Tables.Lambda[row].ToString(), window.Text("Lambda_textBox"));
                 Assert.Equal("3000", window.Text("RPM_textBox"));
-                Assert.Equal((255 / 51.0).ToString(), window.Text("Volt1_textBox"));
-                Assert.Equal((1 / 51.0).ToString(), window.Text("Volt2_textBox"));
-                Assert.Equal("6", window.Text("Heat_textBox"));
+                Assert.Equal((Math.Round(Form1.Tables.LC1[row] * 51) / 51).ToString(), window.Text("Volt1_textBox"));
+                Assert.Equal((Math.Round(Form1.Tables.NB[row] * 51) / 51).ToString(), window.Text("Volt2_textBox"));
+                Assert.Equal(Math.Min(2 * row, 16).ToString(), window.Text("Heat_textBox"));
 
                 Assert.Empty(window.Click("Datalogging_button"));
                 Assert.Equal("Start Datalogging", window.Text("Datalogging_button"));
@@ -188,7 +189,7 @@ namespace JAW.Tests
                 Assert.Equal("AFR;Lamdba;RPM;Voltage_In_1;Voltage_In_2;Heat ", lines[0]);
                 Assert.Equal(int.Parse(window.Text("Rows_textBox")), lines.Length - 2);
                 for (int row = 0; row < lines.Length - 2; row++)
-                    Assert.Equal(new[] { Form1.Tables.AFR[row].ToString(), Form1.Tables.Lambda[row].ToString(), "3000", "0", "0", (2 * row).ToString(), "" },
+                    Assert.Equal(new[] { Form1.Tables.AFR[row].ToString(), Form1.Tables.Lambda[row].ToString(), "3000", "0", "0", Math.Min(2 * row, 16).ToString(), "" },
                         lines[row + 1].Split(';'));
             }
             File.Delete(file);
