@@ -21,10 +21,6 @@ SYNCH = 0x80
 ACK = 0x00
 
 
-class Disconnected(Exception):
-    """The program's side of the line was closed."""
-
-
 class Device:
     def __init__(self, options):
         self.options = options
@@ -46,12 +42,7 @@ class Device:
         print(text, flush=True)
 
     def send(self, data):
-        try:
-            os.write(self.master, bytes(data))
-        except OSError as error:
-            if error.errno != errno.EIO:
-                raise
-            raise Disconnected()
+        os.write(self.master, bytes(data))
 
     def serve(self):
         """Feeds the program's bytes to the protocol; a closed line drops what was unread."""
@@ -65,8 +56,8 @@ class Device:
                     self.held = None
                 for byte in data:
                     protocol.send(byte)
-            except (OSError, Disconnected) as error:
-                if isinstance(error, OSError) and error.errno != errno.EIO:
+            except OSError as error:
+                if error.errno != errno.EIO:
                     raise
                 # the program closed the port: what it had not read is lost, a command cut short is dropped,
                 # and a slave descriptor held open makes the next read wait for the next open
