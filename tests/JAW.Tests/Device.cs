@@ -15,7 +15,7 @@ namespace JAW.Tests
             var root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "stubs", "jaw_device.py")))
                 root = Path.GetDirectoryName(root.TrimEnd('/'));
-            var start = new ProcessStartInfo("python3", "-u " + Path.Combine(root, "stubs", "jaw_device.py") + " " + options)
+            var start = new ProcessStartInfo("python3", Path.Combine(root, "stubs", "jaw_device.py") + " " + options)
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
