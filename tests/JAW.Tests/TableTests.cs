@@ -64,6 +64,23 @@ namespace JAW.Tests
         }
 
         [Fact]
+        public void TypingInAVoutCellChangesTheTableButTheAFRColumnIsReadOnly()
+        {
+            using (var window = new Window())
+            {
+                var grid = window.Get<DataGridView>("Vout_dataGridView");
+                grid.CurrentCell = grid.Rows[10].Cells[2];
+                Assert.True(grid.BeginEdit(true));
+                grid.EditingControl.Text = "3.21";
+                Assert.True(grid.EndEdit());
+                Assert.Equal(3.21, Form1.Tables.Vout.Rows[10][2]);
+
+                grid.CurrentCell = grid.Rows[10].Cells[0];
+                Assert.False(grid.BeginEdit(true));
+            }
+        }
+
+        [Fact]
         public void SaveSettingsWritesTheTableAndTheSettings()
         {
             var file = Path.GetTempFileName();
