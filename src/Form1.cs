@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 using System.Threading;
+using System.Globalization;
 
 namespace JAW
 {
@@ -166,9 +167,18 @@ namespace JAW
                 byte[] bin_file = new byte [7168];
                 byte[] flash_read = new byte[7168];
 
-                openFirmwareDialog.ShowDialog();
+                if (openFirmwareDialog.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
                 FileStream fs = new FileStream(openFirmwareDialog.FileName.ToString(),FileMode.Open,FileAccess.Read);
                 BinaryReader br = new BinaryReader(fs);
+                if (fs.Length < 7168)
+                {
+                    fs.Close();
+                    MessageBox.Show("Firmware file is shorter than 7168 bytes, data was not downloaded");
+                    return;
+                }
                 if(serialPort1.IsOpen == true)
                 {
                     serialPort1.Close();
@@ -489,18 +499,21 @@ namespace JAW
             try
             {
     
-                saveFileDialog.ShowDialog();
+                if (saveFileDialog.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
                 StreamWriter tw = new StreamWriter(saveFileDialog.FileName.ToString());
 
                 for (int i = 0; i < 85; i++)
                 {
-                    tw.Write(Tables.Vout.Rows[i][2].ToString());
+                    tw.Write(Convert.ToString(Tables.Vout.Rows[i][2], CultureInfo.InvariantCulture));
                     tw.Write(",");
                     
                 }
                 for (int i = 0; i < 85; i++)
                 {
-                    tw.Write(Tables.Vout.Rows[i][3].ToString());
+                    tw.Write(Convert.ToString(Tables.Vout.Rows[i][3], CultureInfo.InvariantCulture));
                     tw.Write(",");
 
                 }
@@ -538,7 +551,10 @@ namespace JAW
                 string[] file_tmp = new string[2000];
                 string[] file_data = new string[2000];
 
-                openFileDialog.ShowDialog();
+                if (openFileDialog.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
                 FileStream fs = new FileStream(openFileDialog.FileName.ToString(),FileMode.Open,FileAccess.Read);
                 StreamReader sr = new StreamReader(fs);
 
@@ -587,13 +603,13 @@ namespace JAW
 
                 for(int k = 0; k < 85; k++)
                 {
-                    Tables.Vout.Rows[k][2] = double.Parse(file_data[j]);
+                    Tables.Vout.Rows[k][2] = double.Parse(file_data[j], CultureInfo.InvariantCulture);
                     j++;
                 }
 
                 for(int k = 0; k < 85; k++)
                 {
-                    Tables.Vout.Rows[k][3] = double.Parse(file_data[j]);
+                    Tables.Vout.Rows[k][3] = double.Parse(file_data[j], CultureInfo.InvariantCulture);
                     j++;
 
                 }
@@ -741,14 +757,17 @@ namespace JAW
         {
             try
             {
-                saveFileDialog.ShowDialog();
+                if (saveFileDialog.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
                 StreamWriter tw = new StreamWriter(saveFileDialog.FileName.ToString());
 
                 string tmp;
                 tmp = "AFR" + Delimiter_textBox.Text + "Lamdba" + Delimiter_textBox.Text + "RPM" + Delimiter_textBox.Text + "Voltage_In_1" + Delimiter_textBox.Text + "Voltage_In_2" + Delimiter_textBox.Text + "Heat \n";
                 tw.Write(tmp);
 
-                for (int i = 0; i < DL_Data.RowCounter-1; i++)
+                for (int i = 0; i < DL_Data.RowCounter; i++)
                 {
                     for (int j = 0; j < 6; j++)
                     {
@@ -844,6 +863,12 @@ namespace JAW
                 //basically tells  the MSP430 we are ready for new data
                 serial_write[0] = 0;
                 serialPort1.Write(serial_write, 0, 1);
+
+                //the DL buffer is full, stop datalogging so it can be saved
+                if (DL_Data.RowCounter == DL_Data.Data.GetLength(0))
+                {
+                    Datalogging_button_Click(sender, e);
+                }
             }
             catch (Exception ex1)
             {

@@ -22,16 +22,22 @@ namespace JAW.Tests
             return window;
         }
 
-        // Starts datalogging and lets the timer log at least the given number of rows; logging goes on.
-        static void StartLogging(Window window, int rows)
+        // Lets the form's timer run until done holds, or for at most 10 seconds.
+        static void Until(Func<bool> done)
         {
-            Assert.Empty(window.Click("Datalogging_button"));
             var deadline = DateTime.Now.AddSeconds(10);
-            while (Form1.DL_Data.RowCounter < rows && DateTime.Now < deadline)
+            while (!done() && DateTime.Now < deadline)
             {
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
+        }
+
+        // Starts datalogging and lets the timer log at least the given number of rows; logging goes on.
+        static void StartLogging(Window window, int rows)
+        {
+            Assert.Empty(window.Click("Datalogging_button"));
+            Until(() => Form1.DL_Data.RowCounter >= rows);
             Assert.True(Form1.DL_Data.RowCounter >= rows);
         }
 
@@ -69,14 +75,19 @@ namespace JAW.Tests
         {
             var file = Path.GetTempFileName();
             var image = Enumerable.Range(0, 7168).Select(i => (byte)(i * 7 % 251)).ToArray();
-            File.WriteAllBytes(file, image);
             using (var device = new Device())
             using (var window = Connect(device))
             {
                 window.Get<FileDialog>("openFirmwareDialog").FileName = file;
+                File.WriteAllBytes(file, image.Take(7000).ToArray());
+                Assert.Equal("Firmware file is shorter than 7168 bytes, data was not downloaded", Assert.Single(window.Click("Firmware_Update_button")));
+                File.WriteAllBytes(file, image);
+                Assert.Empty(window.Click("Firmware_Update_button", false));
 
                 Assert.Equal("Firmware Update Success", Assert.Single(window.Click("Firmware_Update_button")));
-                Assert.Equal("firmware stored: 7168 bytes, checksum " + image.Sum(b => b), device.Next("firmware stored"));
+                Assert.Equal("enter bootloader", device.Next(""));
+                Assert.StartsWith("synch", device.Next(""));
+                Assert.Equal("firmware stored: 7168 bytes, checksum " + image.Sum(b => b), device.Next(""));
             }
             File.Delete(file);
         }
@@ -173,9 +184,24 @@ namespace JAW.Tests
         }
 
         [Fact]
+        public void DataloggingStopsWhenItsBufferIsFull()
+        {
+            using (var device = new Device())
+            using (var window = Connect(device))
+            {
+                StartLogging(window, 1);
+                Form1.DL_Data.RowCounter = Form1.DL_Data.Data.GetLength(0) - 1;
+
+                Until(() => Form1.DL_Data.RowCounter == Form1.DL_Data.Data.GetLength(0));
+                Assert.Equal("Start Datalogging", window.Text("Datalogging_button"));
+                Assert.All(OtherDeviceControls, name => Assert.True(window.Get<Control>(name).Enabled));
+            }
+        }
+
+        [Fact]
         public void SaveDatalogWritesTheHeaderAndTheLoggedRows()
         {
-            var file = Path.GetTempFileName();
+            var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".CSV");
             using (var device = new Device())
             using (var window = Connect(device))
             {
@@ -187,7 +213,7 @@ namespace JAW.Tests
 
                 var lines = File.ReadAllText(file).Split('\n');
                 Assert.Equal("AFR;Lamdba;RPM;Voltage_In_1;Voltage_In_2;Heat ", lines[0]);
-                Assert.Equal(int.Parse(window.Text("Rows_textBox")), lines.Length - 2);
+                Assert.Equal(int.Parse(window.Text("Rows_textBox")) + 1, lines.Length - 2);
                 for (int row = 0; row < lines.Length - 2; row++)
                     Assert.Equal(new[] { Form1.Tables.AFR[row].ToString(), Form1.Tables.Lambda[row].ToString(), "3000", "0", "0", Math.Min(2 * row, 16).ToString(), "" },
                         lines[row + 1].Split(';'));

@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -83,7 +85,7 @@ namespace JAW.Tests
         [Fact]
         public void SaveSettingsWritesTheTableAndTheSettings()
         {
-            var file = Path.GetTempFileName();
+            var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".CSV");
             using (var window = new Window())
             {
                 window.Get<ComboBox>("Vout2_comboBox").SelectedIndex = 1;
@@ -97,6 +99,10 @@ namespace JAW.Tests
                 var fields = File.ReadAllText(file).Split(',');
                 Assert.Equal(Form1.Tables.Vout_Initial_Value.Concat(Form1.Tables.LC1), fields.Take(170).Select(double.Parse));
                 Assert.Equal(new[] { "2", "20", "Lambda", "16", "60", "&" }, fields.Skip(170));
+
+                var saved = File.ReadAllText(file);
+                Assert.Empty(window.Menu("saveDatalogToolStripMenuItem", "saveFileDialog", file, false));
+                Assert.Equal(saved, File.ReadAllText(file));
             }
             File.Delete(file);
         }
@@ -122,15 +128,47 @@ namespace JAW.Tests
         }
 
         [Fact]
-        public void LoadSettingsOfAMissingFileIsReportedAndChangesNothing()
+        public void SettingsSavedWhereTheDecimalSeparatorIsACommaLoadBack()
         {
+            var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".CSV");
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                using (var window = new Window())
+                {
+                    window.Get<ComboBox>("Vout1_comboBox").SelectedIndex = 2;
+                    Assert.Empty(window.Menu("saveToolStripMenuItem", "saveFileDialog", file));
+                }
+                using (var window = new Window())
+                {
+                    Assert.Empty(window.Menu("loadToolStripMenuItem", "openFileDialog", file));
+                    Assert.Equal(Form1.Tables.NB, Column(window, 2));
+                    Assert.Equal(Form1.Tables.Vout_Initial_Value, Column(window, 3));
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void LoadSettingsCancelledOrOfAnotherFileChangesNothing()
+        {
+            var file = Path.GetTempFileName();
+            File.WriteAllText(file, string.Join(",", Form1.Tables.NB.Concat(Form1.Tables.LC1)) + ",3,30,Lambda,32,120,&");
             using (var window = new Window())
             {
-                var texts = window.Menu("loadToolStripMenuItem", "openFileDialog", Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".Dat"));
+                Assert.Empty(window.Menu("loadToolStripMenuItem", "openFileDialog", file, false));
+                Assert.Equal(Form1.Tables.Vout_Initial_Value, Column(window, 2));
 
-                Assert.Contains("FileNotFoundException", Assert.Single(texts));
+                File.WriteAllText(file, "AFR,Lamdba,RPM&");
+                Assert.Contains("FormatException", Assert.Single(window.Menu("loadToolStripMenuItem", "openFileDialog", file)));
                 Assert.Equal(Form1.Tables.Vout_Initial_Value, Column(window, 2));
             }
+            File.Delete(file);
         }
     }
 }

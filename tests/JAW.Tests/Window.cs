@@ -39,9 +39,9 @@ namespace JAW.Tests
             return (double)Get<DataGridView>("Vout_dataGridView").Rows[row].Cells[column].Value;
         }
 
-        // Runs a user's action: each message box or file dialog that it opens is closed,
-        // and the message boxes' texts are returned.
-        public List<string> Answering(Action action)
+        // Runs a user's action: each message box that it opens is closed, each file dialog is accepted
+        // with the file name set before (or cancelled), and the message boxes' texts are returned.
+        public List<string> Answering(Action action, bool accept = true)
         {
             var texts = new List<string>();
             var timer = new Timer { Interval = 50 };
@@ -52,7 +52,10 @@ namespace JAW.Tests
                     var text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     if (text != null)
                         texts.Add((string)text.GetValue(dialog));
-                    dialog.Close();
+                    if (text == null && accept)
+                        ((Button)dialog.AcceptButton).PerformClick();
+                    else
+                        dialog.Close();
                 }
             };
             timer.Start();
@@ -67,15 +70,15 @@ namespace JAW.Tests
             return texts;
         }
 
-        public List<string> Click(string button)
+        public List<string> Click(string button, bool accept = true)
         {
-            return Answering(() => Get<Button>(button).PerformClick());
+            return Answering(() => Get<Button>(button).PerformClick(), accept);
         }
 
-        public List<string> Menu(string item, string fileDialog, string fileName)
+        public List<string> Menu(string item, string fileDialog, string fileName, bool accept = true)
         {
             Get<FileDialog>(fileDialog).FileName = fileName;
-            return Answering(() => Get<ToolStripMenuItem>(item).PerformClick());
+            return Answering(() => Get<ToolStripMenuItem>(item).PerformClick(), accept);
         }
 
         public void Dispose()
