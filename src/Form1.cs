@@ -171,7 +171,7 @@ namespace JAW
                 {
                     return;
                 }
-                FileStream fs = new FileStream(openFirmwareDialog.FileName.ToString(),FileMode.Open,FileAccess.Read);
+                FileStream fs = new FileStream(openFirmwareDialog.FileName,FileMode.Open,FileAccess.Read);
                 BinaryReader br = new BinaryReader(fs);
                 if (fs.Length < 7168)
                 {
@@ -503,7 +503,7 @@ namespace JAW
                 {
                     return;
                 }
-                StreamWriter tw = new StreamWriter(saveFileDialog.FileName.ToString());
+                StreamWriter tw = new StreamWriter(saveFileDialog.FileName);
 
                 for (int i = 0; i < 85; i++)
                 {
@@ -555,7 +555,7 @@ namespace JAW
                 {
                     return;
                 }
-                FileStream fs = new FileStream(openFileDialog.FileName.ToString(),FileMode.Open,FileAccess.Read);
+                FileStream fs = new FileStream(openFileDialog.FileName,FileMode.Open,FileAccess.Read);
                 StreamReader sr = new StreamReader(fs);
 
                 sr.Read(byte_read, 0, 1);
@@ -761,7 +761,7 @@ namespace JAW
                 {
                     return;
                 }
-                StreamWriter tw = new StreamWriter(saveFileDialog.FileName.ToString());
+                StreamWriter tw = new StreamWriter(saveFileDialog.FileName);
 
                 string tmp;
                 tmp = "AFR" + Delimiter_textBox.Text + "Lamdba" + Delimiter_textBox.Text + "RPM" + Delimiter_textBox.Text + "Voltage_In_1" + Delimiter_textBox.Text + "Voltage_In_2" + Delimiter_textBox.Text + "Heat \n";
