@@ -165,7 +165,7 @@ namespace JAW
             this.Download_button.TabIndex = 4;
             this.Download_button.Text = "Download Vout to JAW";
             this.Download_button.UseVisualStyleBackColor = true;
-            this.Download_button.Click += new System.EventHandler(this.Download_button_Click_1);
+            this.Download_button.Click += new System.EventHandler(this.Download_button_Click);
             // 
             // checkBox1
             // 

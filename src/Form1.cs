@@ -326,7 +326,7 @@ namespace JAW
         }
 
         //this happens when the download to D/A button is pushed
-        private void Download_button_Click_1(object sender, EventArgs e)
+        private void Download_button_Click(object sender, EventArgs e)
         {
             try
             {
